@@ -1,0 +1,60 @@
+#region Using Directives
+
+using System;
+using System.Threading;
+using System.IO;
+using FireLauncher.DataMembers;
+
+#endregion
+
+namespace FireLauncher.Workers
+{
+	///<summary>Save and Restore files as file.xml and file_backup.xml
+	///</summary>
+	public class BackupWorker
+	{
+
+		private static string currfile;
+
+		// function to save a a xml file
+		private static void SpawnSave ()
+		{
+			if(currfile!=null)
+			{
+				try 
+				{
+					// The copy overwrites the previous backup. Copy errors are ignored, so a
+					// failed backup never disturbs the read that started it.
+					File.Copy(currfile , currfile + Members.BkSuffix , true);
+				}
+				catch(Exception)
+				{
+				}
+			}
+			return;
+		}
+		
+		internal static void BackUp(string filename)
+		{
+			currfile = filename;
+			// The copy runs on its own thread, so the reader returns without waiting for it.
+			Thread bkThread = new Thread( new ThreadStart(SpawnSave));
+			bkThread.Start();
+			return; //sendback control
+		}
+
+		/// <summary>
+		/// Restore the specified file from its backup
+		/// </summary>
+		/// <param name="filename">File to restore</param>
+		/// <param name="bkfile">Back up file to restore from</param>
+		public static void RestoreFromBackup( string filename ,string bkfile)
+		{
+			FileInfo fileInfo = new FileInfo( bkfile );
+            fileInfo.CopyTo( filename ) ;
+		}
+
+
+	} //BackupWorker
+
+} //FireLauncher.Workers
