@@ -174,7 +174,7 @@ namespace FireLauncher.Tests
 			  if ( t1.ThreadState == System.Threading.ThreadState.Running)
 			  	t1.Suspend();
 			  t2.Start();
-			  if ( t1.ThreadState == System.Threading.ThreadState.Running)
+			  if ( (t1.ThreadState & (System.Threading.ThreadState.Suspended | System.Threading.ThreadState.SuspendRequested)) != 0)
 			  	t1.Resume();
 			  t3.Start();
 			  t1.Join();

@@ -24,8 +24,10 @@ namespace FireLauncher.Workers
 				try 
 				{
 					// The copy overwrites the previous backup. Copy errors are ignored, so a
-					// failed backup never disturbs the read that started it.
-					File.Copy(currfile , currfile + Members.BkSuffix , true);
+					// failed backup never disturbs the read that started it. It takes the lock of
+					// every read and write, so it never races a write of the same file.
+					lock(Members.LockStaticMutex)
+						File.Copy(currfile , currfile + Members.BkSuffix , true);
 				}
 				catch(Exception)
 				{

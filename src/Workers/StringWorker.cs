@@ -18,6 +18,11 @@ namespace FireLauncher.Workers
 		private const string lArgstring = "-[^\n]+";                         //all switched options
 
 		/// <summary>
+		/// Slots of the array that ParseLaunchlet returns.
+		/// </summary>
+		internal enum LaunchLetProps { AppPath = 0, CommandLine = 1, ProfilePath = 2, CommandArgs = 3 }
+
+		/// <summary>
 		/// Internal method used by CommandLineDlg and others to parse a string into command line
 		/// tokens and identify the FireLauncher application. Returns string array as follows:
 		/// 	(string)result[0] =  lApppath          Absolute path to the executable
