@@ -185,10 +185,10 @@ namespace FireLauncher.App
 					this.ErrorForCB("The specified Application was not found\n" + path);
 					return false;
 				}
-				//clear this since we want the SelectedIndexChanged
-				//eventhandler to reload the row for this app from the table
-				//and reset that to our variable
-				htCurrentApp.Clear();
+				//load the row for this app from the table, since the
+				//SelectedIndexChanged eventhandler doesn't run when this
+				//app is already selected
+				this.RowToCurrentApp(dr);
 				//we actually save the executable
 				this.SetSelected((string)dr[0]);
 				

@@ -80,8 +80,8 @@ namespace FireLauncher.AppDialogs
 		void FireOK(string sResult)
 		{
 			sFileValue = sResult;
-			// Disposing ends ShowDialog; the caller reads the static result afterwards.
-			FCFP.Dispose ();
+			// Closing ends ShowDialog; the caller reads the static result afterwards.
+			FCFP.Close ();
 		}
 		
 		void BBrowseClick(object sender, System.EventArgs e)

@@ -132,8 +132,9 @@ namespace FireLauncher.AppDialogs
 				}
 			}
 			sTxtValue = s;
-			// Disposing ends ShowDialog; the result survives in the static field.
-			fCTP.Dispose ();
+			// Closing ends ShowDialog and gives the owner back; the result survives in the static
+			// field.
+			fCTP.Close ();
 		}
 
 		void BCancelClick(object sender, System.EventArgs e)

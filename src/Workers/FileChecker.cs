@@ -20,8 +20,8 @@ namespace FireLauncher.Workers
 		const string pattern = @"(\s$)|(^\s)|(\s,)|(,\s)|([\n])";
 
 		/// <summary>
-		/// These labels follow the order of the groups in pattern, but the loop below indexes them
-		/// from group 0.
+		/// These labels follow the order of the groups in pattern: group x is labelled
+		/// pattnames[x-1].
 		/// </summary>
 		string[] pattnames = {"Space at End","Space at Beginning","Space before ,","Space after, ","Newline in text" };
 		
@@ -49,7 +49,7 @@ namespace FireLauncher.Workers
 			
 			foreach (Match m in mc) {
 				//iterate over the groups
-				for (int x = 0; x<5; x++) {
+				for (int x = 1; x<=5; x++) {
 					//iterate over their captures
 					Group mg = m.Groups[x];
 					CaptureCollection mgc = mg.Captures;
@@ -57,7 +57,7 @@ namespace FireLauncher.Workers
 						for (int y = 0; y<mgc.Count; y++) {
 							Capture c = mgc[y];
 							sb.AppendLine();
-							sb.Append(mg.ToString() + "[" + pattnames[x] + "] at " + c.Index);
+							sb.Append(mg.ToString() + "[" + pattnames[x-1] + "] at " + c.Index);
 						}
 					}
 				}
