@@ -53,7 +53,7 @@ namespace FireLauncher.Workers
 		public static void RestoreFromBackup( string filename ,string bkfile)
 		{
 			FileInfo fileInfo = new FileInfo( bkfile );
-            fileInfo.CopyTo( filename ) ;
+            fileInfo.CopyTo( filename , true ) ;
 		}
 
 

@@ -1,0 +1,183 @@
+using System.IO;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+using FireLauncher.App;
+using FireLauncher.DataMembers;
+using FireLauncher.Workers;
+
+using NUnit.Framework;
+
+namespace FireLauncher.Tests
+{
+	/// <summary>
+	/// One test a job, through the program's own classes and the shipped static data. The code's
+	/// data\ paths are relative to the test run's folder, so the files written here land there.
+	/// </summary>
+	[TestFixture]
+	public class TestJobs
+	{
+		const string Apps = "<InstalledAppList><InstalledApp><Name>Fixture Fox</Name><Type>Firefox</Type>" +
+			"<AppPath>/apps/firefox.exe</AppPath><ProfileDir>/apps/profiles</ProfileDir></InstalledApp></InstalledAppList>";
+		const string Launchlets = "<MozLaunchletList><MozLaunchlet><Name>{0}</Name>" +
+			"<Commandline>/apps/firefox.exe -no-remote -P \"default\"</Commandline></MozLaunchlet></MozLaunchletList>";
+
+		/// <summary>
+		/// Writes or (with null) deletes a data file under the lock the program's reads, writes and
+		/// backups take. Mono's File.Delete does not map backslashes.
+		/// </summary>
+		static void Write(string file, string xml)
+		{
+			lock (Members.LockStaticMutex)
+			{
+				File.Delete(file.Replace('\\', '/'));
+				if (xml != null)
+					File.WriteAllText(file, xml);
+			}
+		}
+
+		static ComboBox Combo(Control c)
+		{
+			foreach (Control child in c.Controls)
+				if (child is ComboBox)
+					return (ComboBox)child;
+			return null;
+		}
+
+		[TestFixtureSetUp]
+		public void Start()
+		{
+			Write(Members.InstAppListFile, Apps);
+			Write(Members.LaunchletFile, string.Format(Launchlets, "Fixture"));
+			Assert.IsTrue(new AppPreparator().prepareApp());
+		}
+
+		[Test]
+		public void TestPrepareApp()
+		{
+			Assert.AreEqual("Fixture Fox", Members.DTInstApps.Rows[0]["Name"]);
+			Assert.IsNotNull(Members.DTAppType.Rows.Find("Sunbird"));
+			Assert.IsNotNull(Members.DTCmdList.Rows.Find("P"));
+			Assert.IsNotNull(Members.DTLaunchlets.Rows.Find("Fixture"));
+
+			// A missing file is loaded from its backup, which is written back.
+			Write(Members.LaunchletFile, null);
+			Write(Members.LaunchletFile + Members.BkSuffix, string.Format(Launchlets, "FromBackup"));
+			Assert.IsTrue(new AppPreparator().prepareApp());
+			Assert.IsNotNull(Members.DTLaunchlets.Rows.Find("FromBackup"));
+			StringAssert.Contains("FromBackup", File.ReadAllText(Members.LaunchletFile));
+
+			// So is a malformed one.
+			Write(Members.InstAppListFile + Members.BkSuffix, Apps);
+			Write(Members.InstAppListFile, "<InstalledAppList>");
+			Assert.IsTrue(new AppPreparator().prepareApp());
+			Assert.AreEqual(1, Members.DTInstApps.Rows.Count);
+			StringAssert.Contains("Fixture Fox", File.ReadAllText(Members.InstAppListFile));
+
+			// The list left after deleting the last launchlet starts empty.
+			Write(Members.LaunchletFile, "<MozLaunchletList />");
+			Assert.IsTrue(new AppPreparator().prepareApp());
+			Assert.AreEqual(0, Members.DTLaunchlets.Rows.Count);
+		}
+
+		[Test]
+		public void TestCommandLine()
+		{
+			CommandListControl cmds = new CommandListControl();
+			cmds.LoadFromCommandLine("Firefox", "-url \"http://a.example/\" -no-remote -P \"work\"", "work");
+			string line = cmds.FetchCommandLine();
+			StringAssert.Contains("-url \"http://a.example/\" ", line);
+			StringAssert.Contains("-no-remote ", line);
+			StringAssert.EndsWith(" -P", line);
+
+			// Without a profile the P checked by default is unchecked.
+			cmds.LoadFromCommandLine("firefox", "-safe-mode ", null);
+			Assert.AreEqual("-safe-mode  ", cmds.FetchCommandLine());
+			Assert.IsFalse(((ListView)cmds.Controls[0]).Items["P"].Checked);
+		}
+
+		[Test]
+		public void TestParseLaunchlet()
+		{
+			string[] parts = StringWorker.ParseLaunchlet("/apps/firefox.exe -no-remote -P \"work\"");
+			Assert.AreEqual("/apps/firefox.exe", parts[(int)StringWorker.LaunchLetProps.AppPath]);
+			Assert.AreEqual("firefox", parts[(int)StringWorker.LaunchLetProps.CommandLine]);
+			Assert.AreEqual("work", parts[(int)StringWorker.LaunchLetProps.ProfilePath]);
+			Assert.AreEqual("-no-remote -P \"work\"", parts[(int)StringWorker.LaunchLetProps.CommandArgs]);
+
+			parts = StringWorker.ParseLaunchlet("/apps/thunderbird.exe");
+			Assert.IsNull(parts[(int)StringWorker.LaunchLetProps.ProfilePath]);
+			Assert.IsNull(parts[(int)StringWorker.LaunchLetProps.CommandArgs]);
+
+			Assert.IsNull(StringWorker.ParseLaunchlet("/apps/firefox -P \"work\""));
+		}
+
+		[Test]
+		public void TestAddLaunchlet()
+		{
+			LaunchletListControl list = new LaunchletListControl();
+			Assert.IsTrue(list.AddLaunchlet("Saved", "/apps/firefox.exe -P \"work\""));
+			Assert.IsNotNull(Members.DTLaunchlets.Rows.Find("Saved"));
+			AssertFileHasRow(Members.LaunchletFile, "Saved");
+			Assert.IsTrue(((ListView)list.Controls[0]).Items.ContainsKey("Saved"));
+		}
+
+		static void AssertFileHasRow(string file, string name)
+		{
+			System.Data.DataTable dt = XMLDatasetWorker.readDataSetFromXML(file).Tables[0];
+			XMLDatasetWorker.SetPrimaryKey(dt, "Name");
+			Assert.IsNotNull(dt.Rows.Find(name));
+		}
+
+		[Test]
+		public void TestAddApp()
+		{
+			InstalledAppsControl apps = new InstalledAppsControl();
+			Assert.IsTrue(apps.AddApp(null, new string[] {"Added Bird", "Thunderbird", "/apps/thunderbird.exe", "/apps/tb"}));
+			Assert.IsNotNull(Members.DTInstApps.Rows.Find("Added Bird"));
+			AssertFileHasRow(Members.InstAppListFile, "Added Bird");
+
+			apps.LoadList();
+			Assert.IsTrue(apps.SetAppFromPath("/apps/thunderbird.exe"));
+			Assert.AreEqual("Added Bird", apps.GetSelected());
+			// Asked again for the app already selected, it keeps that app's row.
+			Assert.IsTrue(apps.SetAppFromPath("/apps/thunderbird.exe"));
+			Assert.AreEqual("/apps/tb", apps.GetCurrentApp()["ProfileDir"]);
+			Assert.IsFalse(apps.SetAppFromPath("/apps/none.exe"));
+
+			// A name already in the list is refused and adds no row.
+			int rows = Members.DTInstApps.Rows.Count;
+			Assert.IsFalse(apps.AddApp(null, new string[] {"Added Bird", "Firefox", "/apps/x.exe", "/apps/x"}));
+			Assert.AreEqual(rows, Members.DTInstApps.Rows.Count);
+		}
+
+		[Test]
+		public void TestLoadProfList()
+		{
+			Directory.CreateDirectory("profiles/ab12.default");
+			Directory.CreateDirectory("profiles/cd34.work");
+			ProfileListControl profs = new ProfileListControl();
+			profs.LoadProfList("profiles");
+			ComboBox combo = Combo(profs);
+			Assert.AreEqual(2, combo.Items.Count);
+			Assert.Contains("work", combo.Items);
+			Assert.AreEqual("default", profs.GetSelected());
+		}
+
+		[Test]
+		public void TestDiscoverMozApps()
+		{
+			const string product = @"Software\Mozilla\Test Firefox";
+			Registry.CurrentUser.CreateSubKey(product + @"\9.9 (en-US)\Main").SetValue("PathToExe", "/apps/found/firefox.exe");
+			try
+			{
+				new AppDiscoveryDlg().DiscoverMozApps();
+			}
+			finally
+			{
+				Registry.CurrentUser.DeleteSubKeyTree(product);
+			}
+			Assert.AreEqual(1, Members.DTInstApps.Select("AppPath = '/apps/found/firefox.exe'").Length);
+		}
+	}
+}
