@@ -25,7 +25,7 @@ if [ -z "${DISPLAY:-}" ]; then
 	sleep 2
 fi
 cd src/Tests/bin/Debug/net48
-rm -rf TestResult.xml
+rm -f TestResult.xml
 PATH="$root/stubs/bin:$PATH" timeout 900 nunit-console -nologo FireLauncher.Tests.dll
 rc=$?
 [ -n "$xpid" ] && kill "$xpid"

@@ -36,12 +36,11 @@ namespace FireLauncher.Tests
 			}
 		}
 
-		static ComboBox Combo(Control c)
+		static void AssertFileHasRow(string file, string name)
 		{
-			foreach (Control child in c.Controls)
-				if (child is ComboBox)
-					return (ComboBox)child;
-			return null;
+			System.Data.DataTable dt = XMLDatasetWorker.readDataSetFromXML(file).Tables[0];
+			XMLDatasetWorker.SetPrimaryKey(dt, "Name");
+			Assert.IsNotNull(dt.Rows.Find(name));
 		}
 
 		[TestFixtureSetUp]
@@ -122,13 +121,6 @@ namespace FireLauncher.Tests
 			Assert.IsTrue(((ListView)list.Controls[0]).Items.ContainsKey("Saved"));
 		}
 
-		static void AssertFileHasRow(string file, string name)
-		{
-			System.Data.DataTable dt = XMLDatasetWorker.readDataSetFromXML(file).Tables[0];
-			XMLDatasetWorker.SetPrimaryKey(dt, "Name");
-			Assert.IsNotNull(dt.Rows.Find(name));
-		}
-
 		[Test]
 		public void TestAddApp()
 		{
@@ -158,7 +150,7 @@ namespace FireLauncher.Tests
 			Directory.CreateDirectory("profiles/cd34.work");
 			ProfileListControl profs = new ProfileListControl();
 			profs.LoadProfList("profiles");
-			ComboBox combo = Combo(profs);
+			ComboBox combo = (ComboBox)profs.Controls[1];
 			Assert.AreEqual(2, combo.Items.Count);
 			Assert.Contains("work", combo.Items);
 			Assert.AreEqual("default", profs.GetSelected());
