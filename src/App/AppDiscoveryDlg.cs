@@ -226,8 +226,8 @@ namespace FireLauncher.App
 				
 			for(int  i = 0; i < sSubKeys.Length; i++)
 			{
-				RegistryKey subKey = rgk.OpenSubKey(sSubKeys[i]);
-				RecurseInHive(subKey);
+				using (RegistryKey subKey = rgk.OpenSubKey(sSubKeys[i]))
+					RecurseInHive(subKey);
 			}
 		}
 		

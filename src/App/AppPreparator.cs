@@ -46,8 +46,8 @@ namespace FireLauncher.App
 				SplashScreen.SetStatus("Loading list of installed applications");
 				
 				LoadInstalledAppList();
-				// launchFailed is set only by HandleCriticalError(Exception). The string overload
-				// shows the dialog but lets loading continue.
+				// Both HandleCriticalError overloads set launchFailed, so a critical error stops
+				// loading here.
 				if(launchFailed)
 					return false;
 				
@@ -72,11 +72,13 @@ namespace FireLauncher.App
 				
 				System.Threading.Thread.Sleep(300);
 			}
-			catch(Exception)
-			{}
+			catch(Exception ex)
+			{
+				HandleCriticalError(ex);
+			}
 			finally
 			{
-				// The bar reaches 100 on every path, including failures and exceptions swallowed
+				// The bar reaches 100 on every path, including failures and exceptions reported
 				// above.
 				SplashScreen.SetProgressValue(100);
 			}
@@ -88,6 +90,9 @@ namespace FireLauncher.App
 			try
 			{
 				Members.DSInstApps = LoadDatasetFromFile(Members.InstAppListFile, Members.DSInstApps);
+				// A saved empty list has no tables and comes back as null, so the list starts empty.
+				if(!XMLDatasetWorker.TestDataSource(Members.DSInstApps))
+					Members.DSInstApps = XMLDatasetWorker.CreateDataset(Members.Root_InstApps, Members.Entity_InstApps, Members.ColsInstApps);
 				Members.DTInstApps = Members.DSInstApps.Tables[Members.Entity_InstApps];
 				XMLDatasetWorker.SetPrimaryKey(Members.DTInstApps,Members.KeyInstapp);
 			}
@@ -161,7 +166,7 @@ namespace FireLauncher.App
 					InitEmptyLaunchletList();
 				}
 				Members.DTLaunchlets = Members.DSLaunchlets.Tables[Members.Entity_Launchlets];
-				XMLDatasetWorker.SetPrimaryKey(Members.DTLaunchlets,Members.KeyInstapp);
+				XMLDatasetWorker.SetPrimaryKey(Members.DTLaunchlets,Members.KeyLaunchlet);
 			}
 			catch(FLBackupFileException )
 			{
@@ -176,7 +181,7 @@ namespace FireLauncher.App
 			catch(FLOtherIOException ioe)
 			{
 				string str = ioe.Message + "\nPlease Try Again Later.";
-				CriticalErrorDialog.showDlg(str);
+				HandleCriticalError(str);
 			}
 		}
 
@@ -226,6 +231,7 @@ namespace FireLauncher.App
 		private void HandleCriticalError(string message)
 		{
 			CriticalErrorDialog.showDlg( message);
+			launchFailed = true;
 		}
 
 		private void HandleCriticalError(Exception ex)

@@ -127,9 +127,9 @@ namespace FireLauncher.App
 		// mode 0: from Launcher Mode and 1: from Lauchlet mode... 
 		private void LaunchApp(int mode){
 			
-			// With no application selected the hashtable is null or empty, and launching does
-			// nothing.
-			if(htCurrentApp == null || htCurrentApp.Keys.Count <=0 ) 
+			// With no application selected the hashtable is null or empty, and launching from the
+			// editor does nothing; a launchlet carries its own executable.
+			if(mode == 0 && (htCurrentApp == null || htCurrentApp.Keys.Count <=0 )) 
 				return ;
 
 			try{
@@ -331,8 +331,9 @@ namespace FireLauncher.App
 		{
 			string appPath , launchline, name=null;
 			
-			// Saving reads the selected application row without a null check, so it expects an
-			// application to be selected.
+			// With no application selected there is no executable to save.
+			if(htCurrentApp == null || htCurrentApp.Keys.Count <=0 ) 
+				return ;
 			appPath = (string)htCurrentApp[Members.ColsInstApps[2]];
 			launchline = getLaunchline();
 			
@@ -533,8 +534,8 @@ namespace FireLauncher.App
 				                                cmdArgs,
 				                                mode
 				                              	);
-			}catch(Exception){
-				// stay quiet.... 
+			}catch(Exception excep){
+				SimpleDialog.ShowErrorDlg("There was an Exception" , "Error Creating Shortcut", excep);
 			}			
 		}// .. CreateShortCut()
 		void MIToolsDropDownOpening(object sender, EventArgs e)

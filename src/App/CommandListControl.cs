@@ -245,8 +245,8 @@ namespace FireLauncher.App
 		}
 
 		/*(?:-)		//non capt group to prevent sub matches
-		 * ([A-Za-z0-9\\-]+[\s]+)	//1st capt group, the atom e.g -p,
-		 * 			//followed by whitespace
+		 * ([A-Za-z0-9\\-]+(?:[\s]+|$))	//1st capt group, the atom e.g -p,
+		 * 			//followed by whitespace or the end
 		 * ("[^"]+")?	//2nd capt group, the quoted value if any
 		 * 			//None args will return an empty 2nd capt group
 		 * 			//Cmds  with 1 value. like -profile prof1, will return prof1
@@ -272,10 +272,10 @@ namespace FireLauncher.App
 				{
 					return;
 				}
-				// Each option must be followed by whitespace and may carry one quoted value, kept
-				// with its quotes. Example: -a "x" -b followed by a space yields ("a", "\"x\"")
+				// Each option must be followed by whitespace or end the line, and may carry one
+				// quoted value, kept with its quotes. Example: -a "x" -b yields ("a", "\"x\"")
 				// and ("b", ""); an unquoted value is ignored.
-				string pattern = (@"(?:-)([A-Za-z0-9\\-]+[\s]+)(""[^""]+"")?");
+				string pattern = (@"(?:-)([A-Za-z0-9\\-]+(?:[\s]+|$))(""[^""]+"")?");
 
 				
 				string cmd, val;

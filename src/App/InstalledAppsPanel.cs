@@ -215,9 +215,7 @@ namespace FireLauncher.App
 					// if it is showing then close it
 				else
 				{
-					// A second click while the menu shows disposes it instead of hiding it, so the
-					// menu cannot be shown again.
-					cMenuEditMenu.Dispose();
+					cMenuEditMenu.Close();
 				}
 			}
 				// yess button was pressed
@@ -231,7 +229,7 @@ namespace FireLauncher.App
 					// if it is showing then close it
 				else
 				{
-					cMenuDoneMenu.Dispose();
+					cMenuDoneMenu.Close();
 				}
 			}
 		}

@@ -188,14 +188,15 @@ namespace FireLauncher.App
 					// Reloading clears currentName and CurrentCommand, so a second delete needs a
 					// fresh selection.
 					this.LoadList();
+					this.NotifySave();
 					return true;
 				} else {
 					AppDialogs.SimpleDialog.ShowErrorDlg("Could not write table to file!","Error Writing Data");
 					return false;
 				}
 			}
-			catch (Exception) {
-				// Any exception here returns false with no message to the user.
+			catch (Exception e) {
+				AppDialogs.SimpleDialog.ShowErrorDlg(e.Message + e.StackTrace,"Error!");
 				return false;
 			}
 			 
@@ -235,6 +236,7 @@ namespace FireLauncher.App
 				// table in memory.
 				XMLDatasetWorker.writeDataSetToXML("data\\launchlets.xml",Members.DSLaunchlets);
 				this.LoadList();
+				this.NotifySave();
 	
 				return true;
 			}

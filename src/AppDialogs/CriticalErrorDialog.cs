@@ -139,6 +139,7 @@ namespace FireLauncher.AppDialogs
 			CriticalErrorDialog dlg = new CriticalErrorDialog(message);
 			// This is modal, so the caller waits until the dialog closes.
 			dlg.ShowDialog();
+			dlg.Dispose();
 		}
 		#endregion
 	}

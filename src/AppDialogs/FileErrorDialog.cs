@@ -102,9 +102,9 @@ namespace FireLauncher.AppDialogs
 		}
 		
 		/// <summary>
-		/// One ToolTip is shared by every instance and created when the type is first used.
+		/// Each dialog has its own ToolTip, so none keeps an old dialog's buttons.
 		/// </summary>
-		static ToolTip tTip = new ToolTip();
+		ToolTip tTip = new ToolTip();
 		
 		public FileErrorDialog(string msg, string file):this()
 		{
@@ -129,12 +129,14 @@ namespace FireLauncher.AppDialogs
 		{
 			FileErrorDialog fed = new FileErrorDialog(message,file);
 			fed.ShowDialog();
+			fed.Dispose();
 		}
 		
 		public static void showDlg(FLFileException flex)
 		{
 			FileErrorDialog fed = new FileErrorDialog(flex);
 			fed.ShowDialog();
+			fed.Dispose();
 		}
 		
 		

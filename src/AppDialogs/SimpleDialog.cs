@@ -29,9 +29,7 @@ namespace FireLauncher.AppDialogs
 		/// <param name="ex">The causal exception</param>
 		public static void ShowErrorDlg(string msg, string title, Exception ex)
 		{
-			// msg becomes part of the format string, so a brace in msg is read as a placeholder
-			// and must not appear unescaped.
-			string allmsg = String.Format(msg + "\nError Message: {0}\nStackTrace:\n{1}", ex.Message, ex.StackTrace);
+			string allmsg = msg + String.Format("\nError Message: {0}\nStackTrace:\n{1}", ex.Message, ex.StackTrace);
 
 			MessageBox.Show(allmsg, "FireLauncher - " + title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}

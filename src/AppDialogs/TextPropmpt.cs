@@ -53,7 +53,10 @@ namespace FireLauncher.AppDialogs
 				tInput.Text = intext;
 			}
 
-			errormessage = err;
+			if(!string.IsNullOrEmpty (err))
+			{
+				errormessage = err;
+			}
 			sTxtValue = null;
 		}
 		
@@ -61,6 +64,7 @@ namespace FireLauncher.AppDialogs
 		{
 			fCTP = new TextPropmpt (sTitle, null, null, null);
 			fCTP.ShowDialog ();
+			fCTP.Dispose ();
 			return sTxtValue;
 		}
 
@@ -70,6 +74,7 @@ namespace FireLauncher.AppDialogs
 		{
 			fCTP = new TextPropmpt (sTitle, patt, err, null);
 			fCTP.ShowDialog ();
+			fCTP.Dispose ();
 
 			return sTxtValue;
 		}
@@ -81,6 +86,7 @@ namespace FireLauncher.AppDialogs
 		{
 			fCTP = new TextPropmpt (sTitle, patt, err, intext);
 			fCTP.ShowDialog ();
+			fCTP.Dispose ();
 
 			return sTxtValue;
 		}
@@ -90,6 +96,7 @@ namespace FireLauncher.AppDialogs
 			fCTP = new TextPropmpt (sTitle, urlpattern, err, intext);
 			fCTP.IsURLPrompt = true;
 			fCTP.ShowDialog ();
+			fCTP.Dispose ();
 
 			return sTxtValue;
 		}

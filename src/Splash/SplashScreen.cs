@@ -155,9 +155,16 @@ namespace FireLauncher.Splash
 			{
 				// The form lives on its own thread with its own message loop. Any exception simply
 				// ends that thread.
-				CurrentScreen = new SplashScreen();
+				SplashScreen screen = CurrentScreen = new SplashScreen();
+				// CloseForm clears ScreenThread; called before the form was assigned, it found no
+				// form to fade, so this one fades out at once.
+				if (ScreenThread == null)
+				{
+					screen.opacityIncrement = -screen.opacityDecrement;
+					CurrentScreen = null;
+				}
 				SetStatus("Initialising...");
-				Application.Run(CurrentScreen);
+				Application.Run(screen);
 				return;
 			}
 			catch (Exception)

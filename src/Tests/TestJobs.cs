@@ -1,9 +1,14 @@
+using System;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
 using FireLauncher.App;
+using FireLauncher.AppDialogs;
 using FireLauncher.DataMembers;
+using FireLauncher.Splash;
 using FireLauncher.Workers;
 
 using NUnit.Framework;
@@ -43,6 +48,18 @@ namespace FireLauncher.Tests
 			Assert.IsNotNull(dt.Rows.Find(name));
 		}
 
+		/// <summary>
+		/// Reads a private field, or calls a private event handler, of one of the program's forms
+		/// or controls, as a click would.
+		/// </summary>
+		static object Private(object o, string name)
+		{
+			FieldInfo f = o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static);
+			if (f != null)
+				return f.GetValue(o);
+			return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] {null, EventArgs.Empty});
+		}
+
 		[TestFixtureSetUp]
 		public void Start()
 		{
@@ -54,6 +71,15 @@ namespace FireLauncher.Tests
 		[Test]
 		public void TestPrepareApp()
 		{
+			// A splash closed before its thread has made the form still closes, once the splash of
+			// the last start has faded.
+			for (int i = 0; i < 100 && Application.OpenForms.Count > 0; i++)
+				Thread.Sleep(50);
+			SplashScreen.ShowSplashScreen();
+			Thread splash = (Thread)typeof(SplashScreen).GetField("ScreenThread", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			SplashScreen.CloseForm();
+			Assert.IsTrue(splash.Join(5000));
+
 			Assert.AreEqual("Fixture Fox", Members.DTInstApps.Rows[0]["Name"]);
 			Assert.IsNotNull(Members.DTAppType.Rows.Find("Sunbird"));
 			Assert.IsNotNull(Members.DTCmdList.Rows.Find("P"));
@@ -77,6 +103,11 @@ namespace FireLauncher.Tests
 			Write(Members.LaunchletFile, "<MozLaunchletList />");
 			Assert.IsTrue(new AppPreparator().prepareApp());
 			Assert.AreEqual(0, Members.DTLaunchlets.Rows.Count);
+
+			// So does the application list saved after a discovery that found nothing.
+			Write(Members.InstAppListFile, "<InstalledAppList />");
+			Assert.IsTrue(new AppPreparator().prepareApp());
+			Assert.AreEqual(0, Members.DTInstApps.Rows.Count);
 		}
 
 		[Test]
@@ -88,6 +119,9 @@ namespace FireLauncher.Tests
 			StringAssert.Contains("-url \"http://a.example/\" ", line);
 			StringAssert.Contains("-no-remote ", line);
 			StringAssert.EndsWith(" -P", line);
+			// A line that ends in the bare profile flag keeps it.
+			cmds.LoadFromCommandLine("Firefox", "-no-remote  -P", "work");
+			StringAssert.EndsWith(" -P", cmds.FetchCommandLine());
 
 			// Without a profile the P checked by default is unchecked.
 			cmds.LoadFromCommandLine("firefox", "-safe-mode ", null);
@@ -115,10 +149,25 @@ namespace FireLauncher.Tests
 		public void TestAddLaunchlet()
 		{
 			LaunchletListControl list = new LaunchletListControl();
+			bool told = false;
+			list.OnLaunchletListSaved += delegate { told = true; };
 			Assert.IsTrue(list.AddLaunchlet("Saved", "/apps/firefox.exe -P \"work\""));
+			Assert.IsTrue(told);
 			Assert.IsNotNull(Members.DTLaunchlets.Rows.Find("Saved"));
 			AssertFileHasRow(Members.LaunchletFile, "Saved");
 			Assert.IsTrue(((ListView)list.Controls[0]).Items.ContainsKey("Saved"));
+
+			// Save Launchlet with no application selected saves nothing.
+			int rows = Members.DTLaunchlets.Rows.Count;
+			Private(new ApplicationForm(), "MILSaveClick");
+			Assert.AreEqual(rows, Members.DTLaunchlets.Rows.Count);
+
+			// The name prompt refuses a character outside its pattern with its default message.
+			TextPropmpt prompt = new TextPropmpt("Enter a name for new Launchlet", null, null, null);
+			TextBox input = (TextBox)Private(prompt, "tInput");
+			input.Text = "a*b";
+			Private(prompt, "BOKClick");
+			Assert.AreEqual("Illegal input text ", ((ErrorProvider)Private(prompt, "errorProvider1")).GetError(input));
 		}
 
 		[Test]
@@ -141,6 +190,18 @@ namespace FireLauncher.Tests
 			int rows = Members.DTInstApps.Rows.Count;
 			Assert.IsFalse(apps.AddApp(null, new string[] {"Added Bird", "Firefox", "/apps/x.exe", "/apps/x"}));
 			Assert.AreEqual(rows, Members.DTInstApps.Rows.Count);
+
+			// The editor's Edit button, clicked again while its menu shows, closes the menu for
+			// the next click.
+			InstalledAppsPanel panel = new InstalledAppsPanel();
+			MethodInfo click = typeof(InstalledAppsPanel).GetMethod("ShowButtonMenu", BindingFlags.NonPublic | BindingFlags.Instance);
+			object[] args = {Private(panel, "bEdit"), new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)};
+			click.Invoke(panel, args);
+			ContextMenuStrip menu = (ContextMenuStrip)Private(panel, "cMenuEditMenu");
+			Assert.IsTrue(menu.Visible);
+			click.Invoke(panel, args);
+			Assert.IsFalse(menu.Visible);
+			Assert.IsFalse(menu.IsDisposed);
 		}
 
 		[Test]
