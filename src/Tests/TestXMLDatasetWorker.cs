@@ -119,6 +119,7 @@ namespace FireLauncher.Tests
 			try
 			{
 				XMLDatasetWorker.writeDataSetToXML("X:\\dd\\inextant.xml", DSTestDS);
+				Assert.Fail("The write to a missing folder succeeded");
 			} catch (FLUnreachableFileException flufe)
 			{
 				Assert.AreEqual(flufe.Filename, "X:\\dd\\inextant.xml");		//what we put here

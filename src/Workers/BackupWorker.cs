@@ -14,11 +14,10 @@ namespace FireLauncher.Workers
 	public class BackupWorker
 	{
 
-		private static string currfile;
-
 		// function to save a a xml file
-		private static void SpawnSave ()
+		private static void SpawnSave (object file)
 		{
+			string currfile = (string)file;
 			if(currfile!=null)
 			{
 				try 
@@ -38,10 +37,10 @@ namespace FireLauncher.Workers
 		
 		internal static void BackUp(string filename)
 		{
-			currfile = filename;
-			// The copy runs on its own thread, so the reader returns without waiting for it.
-			Thread bkThread = new Thread( new ThreadStart(SpawnSave));
-			bkThread.Start();
+			// The copy runs on its own thread, so the reader returns without waiting for it. Each
+			// thread is handed its own file name.
+			Thread bkThread = new Thread( new ParameterizedThreadStart(SpawnSave));
+			bkThread.Start(filename);
 			return; //sendback control
 		}
 

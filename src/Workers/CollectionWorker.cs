@@ -35,7 +35,6 @@ namespace FireLauncher.Workers
 		/// <returns></returns>
 		public static bool HashEquality(Hashtable ht1, Hashtable ht2)
 		{
-		  // The checks sit inside the loop, so an empty ht1 returns true without looking at ht2.
 		  foreach(DictionaryEntry de in ht1)
 		  {
 		    int len = ht1.Count;
@@ -43,22 +42,16 @@ namespace FireLauncher.Workers
 		      return false ;
 		    try
 		    {
-				IEnumerator myEnumerator1 = ht1.Values.GetEnumerator();
-				IEnumerator myEnumerator2 = ht2.Values.GetEnumerator();
-				// Values are compared in pairs in enumeration order, ignoring case, and keys are
-				// never compared. A value that is not a string fails the cast and gives false.
-				while ( myEnumerator1.MoveNext() && myEnumerator2.MoveNext() )
-				{
-					string val2 = (string)myEnumerator1.Current;
-					string val3 = (string)myEnumerator2.Current;
-					if ( String.Compare(val2, val3, true) != 0)
-						return false;
-				}
+				// Each value is compared, ignoring case, with the value under the same key in ht2.
+				// A missing key, or a value that is not a string, gives false.
+				if ( !ht2.ContainsKey(de.Key) || String.Compare((string)de.Value, (string)ht2[de.Key], true) != 0)
+					return false;
 		    }
 		    catch (Exception )
 		    { return false; }
 		  }
-		  return true;
+		  // An empty ht1 equals only an empty ht2.
+		  return ht1.Count == ht2.Count;
 		}
 	}
 }

@@ -65,7 +65,7 @@ namespace FireLauncher.Workers
 			sb.AppendLine("\nIn Text :" + frag);
 			// Every match is shown in one dialog, and the method then reports that corrections are
 			// needed.
-			FireLauncher.AppDialogs.FileErrorDialog.showDlg(sb.ToString(),"D:\rahc\aa.java");
+			FireLauncher.AppDialogs.FileErrorDialog.showDlg(sb.ToString(),null);
 
 			return false;
 		}

@@ -18,23 +18,18 @@ namespace FireLauncher.Workers
 		private static readonly string helpurl = "http://launcher-help.example/";
 		private static readonly string abouturl = "http://www.google.com/search?hl=en&q=about";
 
-		/// <summary>
-		/// Local variable at the class level. It's value persists.
-		/// 0-url | 1-abouturl 
-		/// </summary>
-		private static int mode = 0;
-
 		public HelpWorker()
 		{}
 
 		/// <summary>
 		/// Browser Launcher, to open the help portal in a web browser. Not a real help system, but just as useful.
 		/// </summary>
-		private static void OpenHelp()
+		/// <param name="mode">0-url | 1-abouturl</param>
+		private static void OpenHelp(object mode)
 		{
 			try
 			{
-				if (mode == 0)
+				if ((int)mode == 0)
 					Process.Start(helpurl);
 				else
 					Process.Start(abouturl);
@@ -44,21 +39,16 @@ namespace FireLauncher.Workers
 				// Failures are reported on the worker thread and not passed back to LaunchHelp.
 				SimpleDialog.ShowErrorDlg("Could not open Help", "Error opening help!", e);
 			}
-			finally
-			{
-				mode = 0;
-			}
 		}
 		
 		public static void LaunchHelp(int i)
 		{
 			try
 			{
-				mode = i;
-				// Opens the browser off the calling thread so the UI does not block. mode is set
-				// before the thread starts.
-				Thread t1 = new Thread(new ThreadStart(OpenHelp));
-				t1.Start();
+				// Opens the browser off the calling thread so the UI does not block. The thread is
+				// handed its own mode.
+				Thread t1 = new Thread(new ParameterizedThreadStart(OpenHelp));
+				t1.Start(i);
 			}
 			catch (Exception e)
 			{
@@ -129,8 +119,9 @@ namespace FireLauncher.Workers
 		      scut.Save();
 			  SimpleDialog.ShowAlertDlg("Shortcut Created:\n" + lnkpath);
 		  }
-		  catch (Exception)
+		  catch (Exception e)
 		  {
+			  SimpleDialog.ShowErrorDlg("Could not create shortcut", "Error creating shortcut!", e);
 		  }
 		}  
 	} //class

@@ -51,9 +51,8 @@ namespace FireLauncher.Workers
 			string lAppType = mx.Success == false ? null : mx.Groups["type"].Value;
 
 			mx = null;
-			// The options begin at the first hyphen anywhere in the string, a hyphen inside the
-			// path included, and run to the end of the line.
-			mx = Regex.Match(cmdline, lArgstring, RegexOptions.IgnoreCase|RegexOptions.ExplicitCapture);
+			// The options begin at the first hyphen after the path and run to the end of the line.
+			mx = Regex.Match(cmdline.Substring(lApppath.Length), lArgstring, RegexOptions.IgnoreCase|RegexOptions.ExplicitCapture);
 			string lArgs = mx.Success == false ? null : mx.ToString();
 			string lProfdir;
 			if ( lArgs != null )

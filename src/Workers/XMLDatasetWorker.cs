@@ -211,7 +211,7 @@ namespace FireLauncher.Workers
 			rowcount= dt.Rows.Count;
 			string.Format("Table {0} has no Rows!" , dt.TableName);
 
-			if ( dt.PrimaryKey == null)
+			if ( dt.PrimaryKey == null || dt.PrimaryKey.Length == 0)
 			{
 				throw new Exception("Can't get rows for key . \nNo Primary Key for table "+ dt.TableName);
 			}
@@ -235,7 +235,8 @@ namespace FireLauncher.Workers
 				return null;
 			for (int i=0;i< valuecols.Length ;i++)
 			{
-				valarr[i] =(string) row[valuecols[i]];
+				// A column missing from the row's XML element holds DBNull and gives null.
+				valarr[i] = row[valuecols[i]] as string;
 			
 			}
 

@@ -34,6 +34,19 @@ namespace FireLauncher.Tests.Tests
 		  Assert.IsFalse(CollectionWorker.HashEquality(ht0, ht2));
 		  Assert.IsFalse(CollectionWorker.HashEquality(ht0, ht3));
 		  Assert.IsTrue(CollectionWorker.HashEquality(ht0, ht0));
+
+		  // The same entries held in another order are equal; the same value under another key,
+		  // or an empty first table, is not.
+		  Hashtable ht4 = new Hashtable(97);
+		  for (int i = 3; i >= 0; i--)
+			ht4.Add("hello" + i, "world" + i);
+		  Hashtable ht5 = new Hashtable(5);
+		  Hashtable ht6 = new Hashtable(5);
+		  ht5.Add("hello0", "world0");
+		  ht6.Add("other", "world0");
+		  Assert.IsTrue(CollectionWorker.HashEquality(ht0, ht4));
+		  Assert.IsFalse(CollectionWorker.HashEquality(ht5, ht6));
+		  Assert.IsFalse(CollectionWorker.HashEquality(ht3, ht0));
 		}  //TestHTEquality
 	}
 }
