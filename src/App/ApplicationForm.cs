@@ -52,7 +52,7 @@ namespace FireLauncher.App
 		private ContextMenuStrip cMenuEditL;
 		private Button bLaunch;
 		private Button bLaunchers;
-		private Button bInsaTapp;
+		private Button bInstApp;
 		private GroupBox gBoxInstApps;
 		private InstalledAppsControl installedAppsControl1;
 		private ProfileListControl profileListControl1;
@@ -95,13 +95,13 @@ namespace FireLauncher.App
 			
 			if(sender == null) return ; 
 				
-			if(sender.Equals (bInsaTapp)){
+			if(sender.Equals (bInstApp)){
 				// If the menu is already open, a second click does not show it again.
 				if(cMenuEditApp.Visible) return ; 
 				
 				// The menu opens just below the button. Both menus use the height of bLaunchers
 				// for their offset, which works because the two buttons are the same size.
-				cMenuEditApp.Show (bInsaTapp,new Point(10,bLaunchers.Height)) ; 
+				cMenuEditApp.Show (bInstApp,new Point(10,bLaunchers.Height)) ; 
 				return ; 
 			}
 			if(sender.Equals(bLaunchers)){
@@ -600,7 +600,7 @@ namespace FireLauncher.App
 			this.bLaunch = new System.Windows.Forms.Button();
 			this.profileListControl1 = new FireLauncher.App.ProfileListControl();
 			this.gBoxInstApps = new System.Windows.Forms.GroupBox();
-			this.bInsaTapp = new System.Windows.Forms.Button();
+			this.bInstApp = new System.Windows.Forms.Button();
 			this.cMenuEditApp = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.MIEditApps = new System.Windows.Forms.ToolStripMenuItem();
 			this.MIProf = new System.Windows.Forms.ToolStripMenuItem();
@@ -775,7 +775,7 @@ namespace FireLauncher.App
 			// 
 			this.gBoxInstApps.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 									| System.Windows.Forms.AnchorStyles.Right)));
-			this.gBoxInstApps.Controls.Add(this.bInsaTapp);
+			this.gBoxInstApps.Controls.Add(this.bInstApp);
 			this.gBoxInstApps.Controls.Add(this.installedAppsControl1);
 			this.gBoxInstApps.Controls.Add(this.profileListControl1);
 			this.gBoxInstApps.Location = new System.Drawing.Point(24, 8);
@@ -786,17 +786,17 @@ namespace FireLauncher.App
 			this.gBoxInstApps.TabStop = false;
 			this.gBoxInstApps.Text = "Your Applications";
 			// 
-			// bInsaTapp
+			// bInstApp
 			// 
-			this.bInsaTapp.Anchor = System.Windows.Forms.AnchorStyles.None;
-			this.bInsaTapp.ContextMenuStrip = this.cMenuEditApp;
-			this.bInsaTapp.Location = new System.Drawing.Point(392, 56);
-			this.bInsaTapp.Name = "bInsaTapp";
-			this.bInsaTapp.Size = new System.Drawing.Size(75, 23);
-			this.bInsaTapp.TabIndex = 1;
-			this.bInsaTapp.Text = "Edit?";
-			this.bInsaTapp.UseVisualStyleBackColor = true;
-			this.bInsaTapp.Click += new System.EventHandler(this.BInstAppClick);
+			this.bInstApp.Anchor = System.Windows.Forms.AnchorStyles.None;
+			this.bInstApp.ContextMenuStrip = this.cMenuEditApp;
+			this.bInstApp.Location = new System.Drawing.Point(392, 56);
+			this.bInstApp.Name = "bInstApp";
+			this.bInstApp.Size = new System.Drawing.Size(75, 23);
+			this.bInstApp.TabIndex = 1;
+			this.bInstApp.Text = "Edit?";
+			this.bInstApp.UseVisualStyleBackColor = true;
+			this.bInstApp.Click += new System.EventHandler(this.BInstAppClick);
 			// 
 			// cMenuEditApp
 			// 

@@ -295,7 +295,7 @@ namespace FireLauncher.App
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
 		private System.Windows.Forms.ToolStripMenuItem MenIProfD;
-		private System.Windows.Forms.ToolStripMenuItem sahowallToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem showallToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem MICancel;
 		private System.Windows.Forms.ToolStripMenuItem MISave;
 		private System.Windows.Forms.ContextMenuStrip cMenuDoneMenu;
@@ -308,7 +308,7 @@ namespace FireLauncher.App
 		internal FireLauncher.App.InstalledAppsControl instAppCtrl;
 		internal FireLauncher.App.AppTypeControl appTypeCtrl;
 		internal FireLauncher.App.AppPathsControl appPathsCtrl;
-		private System.Windows.Forms.GroupBox gBoxInstt;
+		private System.Windows.Forms.GroupBox gBoxInst;
 
 		#region Designer Code
 		/// <summary>
@@ -318,7 +318,7 @@ namespace FireLauncher.App
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.gBoxInstt = new System.Windows.Forms.GroupBox();
+			this.gBoxInst = new System.Windows.Forms.GroupBox();
 			this.bDone = new System.Windows.Forms.Button();
 			this.cMenuDoneMenu = new System.Windows.Forms.ContextMenuStrip( this.components );
 			this.MISave = new System.Windows.Forms.ToolStripMenuItem();
@@ -328,31 +328,31 @@ namespace FireLauncher.App
 			this.MenIAdd = new System.Windows.Forms.ToolStripMenuItem();
 			this.MenIEdit = new System.Windows.Forms.ToolStripMenuItem();
 			this.MenIDelete = new System.Windows.Forms.ToolStripMenuItem();
-			this.sahowallToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.showallToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.MenIProfD = new System.Windows.Forms.ToolStripMenuItem();
 			this.appPathsCtrl = new FireLauncher.App.AppPathsControl();
 			this.appTypeCtrl = new FireLauncher.App.AppTypeControl();
 			this.instAppCtrl = new FireLauncher.App.InstalledAppsControl();
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-			this.gBoxInstt.SuspendLayout();
+			this.gBoxInst.SuspendLayout();
 			this.cMenuDoneMenu.SuspendLayout();
 			this.cMenuEditMenu.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// gBoxInstt
+			// gBoxInst
 			// 
-			this.gBoxInstt.Anchor = System.Windows.Forms.AnchorStyles.None;
-			this.gBoxInstt.Controls.Add( this.bDone );
-			this.gBoxInstt.Controls.Add( this.bEdit );
-			this.gBoxInstt.Controls.Add( this.appPathsCtrl );
-			this.gBoxInstt.Controls.Add( this.appTypeCtrl );
-			this.gBoxInstt.Controls.Add( this.instAppCtrl );
-			this.gBoxInstt.Location = new System.Drawing.Point( 8 , 8 );
-			this.gBoxInstt.Name = "gBoxInstt";
-			this.gBoxInstt.Size = new System.Drawing.Size( 512 , 252 );
-			this.gBoxInstt.TabIndex = 0;
-			this.gBoxInstt.TabStop = false;
-			this.gBoxInstt.Text = "Installed Applications";
+			this.gBoxInst.Anchor = System.Windows.Forms.AnchorStyles.None;
+			this.gBoxInst.Controls.Add( this.bDone );
+			this.gBoxInst.Controls.Add( this.bEdit );
+			this.gBoxInst.Controls.Add( this.appPathsCtrl );
+			this.gBoxInst.Controls.Add( this.appTypeCtrl );
+			this.gBoxInst.Controls.Add( this.instAppCtrl );
+			this.gBoxInst.Location = new System.Drawing.Point( 8 , 8 );
+			this.gBoxInst.Name = "gBoxInst";
+			this.gBoxInst.Size = new System.Drawing.Size( 512 , 252 );
+			this.gBoxInst.TabIndex = 0;
+			this.gBoxInst.TabStop = false;
+			this.gBoxInst.Text = "Installed Applications";
 			// 
 			// bDone
 			// 
@@ -410,7 +410,7 @@ namespace FireLauncher.App
 									this.MenIDelete,
 									this.toolStripSeparator1,
 									this.MenIProfD,
-									this.sahowallToolStripMenuItem} );
+									this.showallToolStripMenuItem} );
 			this.cMenuEditMenu.Name = "cMenuEditMenu";
 			this.cMenuEditMenu.Size = new System.Drawing.Size( 167 , 142 );
 			// 
@@ -435,12 +435,12 @@ namespace FireLauncher.App
 			this.MenIDelete.Text = "&Delete";
 			this.MenIDelete.Click += new System.EventHandler( this.MenIDeleteClick );
 			// 
-			// sahowallToolStripMenuItem
+			// showallToolStripMenuItem
 			// 
-			this.sahowallToolStripMenuItem.Name = "sahowallToolStripMenuItem";
-			this.sahowallToolStripMenuItem.Size = new System.Drawing.Size( 166 , 22 );
-			this.sahowallToolStripMenuItem.Text = "Sahowall";
-			this.sahowallToolStripMenuItem.Click += new System.EventHandler( this.ShowallToolStripMenuItemClick );
+			this.showallToolStripMenuItem.Name = "showallToolStripMenuItem";
+			this.showallToolStripMenuItem.Size = new System.Drawing.Size( 166 , 22 );
+			this.showallToolStripMenuItem.Text = "Sahowall";
+			this.showallToolStripMenuItem.Click += new System.EventHandler( this.ShowallToolStripMenuItemClick );
 			// 
 			// MenIProfD
 			// 
@@ -491,12 +491,12 @@ namespace FireLauncher.App
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF( 6F , 13F );
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.Controls.Add( this.gBoxInstt );
+			this.Controls.Add( this.gBoxInst );
 			this.MinimumSize = new System.Drawing.Size( 516 , 277 );
 			this.Name = "InstalledAppsPanel";
 			this.Size = new System.Drawing.Size( 531 , 277 );
 			this.Load += new System.EventHandler( this.InstalledAppsPanelLoad );
-			this.gBoxInstt.ResumeLayout( false );
+			this.gBoxInst.ResumeLayout( false );
 			this.cMenuDoneMenu.ResumeLayout( false );
 			this.cMenuEditMenu.ResumeLayout( false );
 			this.ResumeLayout( false );

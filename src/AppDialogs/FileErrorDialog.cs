@@ -151,14 +151,14 @@ namespace FireLauncher.AppDialogs
 				return;
 			
 			try{
-		       System.Diagnostics.Process processx86 =
+		       System.Diagnostics.Process explorer =
 		                  new System.Diagnostics.Process();
-		       processx86.StartInfo.FileName = "explorer.exe";
+		       explorer.StartInfo.FileName = "explorer.exe";
 		       // "C:\data\x.xml" opens "C:\data". A path with no backslash makes Substring throw,
 		       // and the catch below shows it in a message box.
-		       processx86.StartInfo.Arguments = filepath.
+		       explorer.StartInfo.Arguments = filepath.
 		                  Substring(0, filepath.LastIndexOf('\\'));
-		       processx86.Start();
+		       explorer.Start();
 		    }
 		    catch(Exception fex)
 			{
