@@ -239,11 +239,7 @@ namespace FireLauncher.App
 		/// returns true if OK is chosen
 		private bool ConfirmNextAction(string mesg, string title){
 			
-			bool willconfirm = false ; 
-			
-			willconfirm = (SimpleDialog.ShowConfirmDlg( mesg , title ) == DialogResult.OK ) ; 
-
-			return willconfirm ; 
+			return SimpleDialog.ShowConfirmDlg( mesg , title ) == DialogResult.OK ; 
 			
 			
 		}// .. ConfirmNextAction()
@@ -460,9 +456,7 @@ namespace FireLauncher.App
 				// this one, so exactly one match means no other copy is running.
 				Process[] processlist = Process.GetProcessesByName (currentname);
 				
-				bool ONLY_ONE_INSTANCE = (processlist.Length == 1);
-				
-				return ONLY_ONE_INSTANCE;
+				return processlist.Length == 1;
 			} catch {
 				// If the process list cannot be read, startup is allowed rather than blocked.
 				return true ; // let this one go thru...

@@ -37,8 +37,7 @@ namespace FireLauncher.Workers
 		{
 		  foreach(DictionaryEntry de in ht1)
 		  {
-		    int len = ht1.Count;
-		    if(len != ht2.Count)
+		    if(ht1.Count != ht2.Count)
 		      return false ;
 		    try
 		    {

@@ -35,7 +35,6 @@ namespace FireLauncher.Workers
 			{
 				throw new ArgumentException("Can't read XML. No file to read");
 			}
-			string xmlfile = filename;
 			DataSet ds = new DataSet();
 			/*
 			 * try-catch filenotfound exception 
@@ -53,7 +52,7 @@ namespace FireLauncher.Workers
 				// FLOtherIOException.
 				try 
 				{
-					fs = new FileStream( xmlfile, FileMode.Open, FileAccess.Read );
+					fs = new FileStream( filename, FileMode.Open, FileAccess.Read );
 					ds.ReadXml(fs);
 					// Returning here skips the backup, so a file that parses to no tables never
 					// overwrites the last backup. The finally block still closes the stream.
@@ -70,29 +69,29 @@ namespace FireLauncher.Workers
 				} 
 				catch (DirectoryNotFoundException dnf)
 				{
-					throw new FLUnreachableFileException("Directory for "+ xmlfile +" not found",xmlfile,dnf);
+					throw new FLUnreachableFileException("Directory for "+ filename +" not found",filename,dnf);
 				}
 				catch (FileNotFoundException fnf )
 				{
 					// A name ending in BkSuffix was already the fallback, so its absence is
 					// reported as a separate exception type.
-					if (xmlfile.EndsWith(Members.BkSuffix ) )
+					if (filename.EndsWith(Members.BkSuffix ) )
 					{
-						throw new FLBackupFileException("File not found",xmlfile , fnf);
+						throw new FLBackupFileException("File not found",filename , fnf);
 					}
-					throw new FLFileNotFoundException("File not found",xmlfile , fnf);
+					throw new FLFileNotFoundException("File not found",filename , fnf);
 				} 
 				catch(IOException ioe)
 				{
-					throw new FLOtherIOException("Inupt/Output Error"+ioe.Message,xmlfile , ioe);
+					throw new FLOtherIOException("Inupt/Output Error"+ioe.Message,filename , ioe);
 				}
 				catch( XmlException xe)
 				{
-					throw new FLFileXMLException("Bad XML in File "+ filename ,xmlfile , xe);
+					throw new FLFileXMLException("Bad XML in File "+ filename ,filename , xe);
 				}
 				catch(DataException)
 				{
-					throw new Exception( string.Format("Can't convert data in file {0} \nMay be XML is not well formed ",xmlfile));
+					throw new Exception( string.Format("Can't convert data in file {0} \nMay be XML is not well formed ",filename));
 				} // catch
 				finally
 				{
@@ -122,29 +121,27 @@ namespace FireLauncher.Workers
 			}
 			lock(Members.LockStaticMutex)
 			{
-				string xmlfile = filename;
 				FileStream fs   = null;
-				DataSet dset= ds;
 				try 
 				{
 					// OpenOrCreate keeps old bytes, so the length is cut to zero first. Otherwise
 					// a shorter document would leave the tail of the previous one behind.
-					fs = new FileStream( xmlfile, FileMode.OpenOrCreate, FileAccess.Write );
+					fs = new FileStream( filename, FileMode.OpenOrCreate, FileAccess.Write );
 					fs.SetLength(0);
 					fs.Flush();
 					// Only the data is written. On the next read the schema is inferred again, and
 					// every column comes back as a string.
-					dset.WriteXml( fs ,XmlWriteMode.IgnoreSchema);
+					ds.WriteXml( fs ,XmlWriteMode.IgnoreSchema);
 					fs.Flush();
 				} 
 				catch (DirectoryNotFoundException dnf)
 				{
-					throw new FLUnreachableFileException("Directory " + xmlfile +"not found",xmlfile,dnf);
+					throw new FLUnreachableFileException("Directory " + filename +"not found",filename,dnf);
 			
 				} 
 				catch(IOException ioe)
 				{
-					throw new FLOtherIOException("Inupt/Output Error",xmlfile,ioe);
+					throw new FLOtherIOException("Inupt/Output Error",filename,ioe);
 				} // catch
 				finally
 				{
@@ -174,8 +171,7 @@ namespace FireLauncher.Workers
 				throw new ArgumentException("Can't search table. \nNothing to find!");
 			}
 
-			int rowcount= dt.Rows.Count;
-			if( rowcount==0)
+			if( dt.Rows.Count==0)
 			{
 				return null;
 			}
@@ -202,14 +198,10 @@ namespace FireLauncher.Workers
 			{
 				throw new ArgumentException("Can't get rows for key. \nNothing to find!");
 			}
-			int rowcount;
-
 			if( dt == null)
 			{
 				return null;
 			}
-			rowcount= dt.Rows.Count;
-			string.Format("Table {0} has no Rows!" , dt.TableName);
 
 			if ( dt.PrimaryKey == null || dt.PrimaryKey.Length == 0)
 			{
@@ -388,7 +380,6 @@ namespace FireLauncher.Workers
 		{
 			try
 			{
-				int i = dt.Rows.Count;
 				DataRow row = getRowForKeyValue(dt, keyvalue);
 				//remove row
 				if(row ==null) return false;
