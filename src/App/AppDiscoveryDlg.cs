@@ -144,7 +144,7 @@ namespace FireLauncher.App
 			//foreach row in the table, get the name and path for each, 
 			// and enter it into the listview and the list
 			foreach(DataRow dr in dt.Rows){
-				string name = ((string) dr["Name"]);
+				string name = ((string) dr[Members.KeyInstapp]);
 				string path = ((string) dr["AppPath"]);
 				
 				// add the apth of the application for further reference
@@ -433,7 +433,7 @@ namespace FireLauncher.App
 				
 				
 				// Relative path, resolved against the process's current directory.
-				XMLDatasetWorker.writeDataSetToXML("data\\installedapps.xml", Members.DSInstApps);
+				XMLDatasetWorker.writeDataSetToXML(Members.InstAppListFile, Members.DSInstApps);
 				MessageBox.Show("File was successfully saved", 
 					"File Saved",
 					MessageBoxButtons.OK,

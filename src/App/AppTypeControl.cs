@@ -67,7 +67,7 @@ namespace FireLauncher.App
 		public override void LoadList() {
 			// Fills the list from the Type column of the application-type table; a null table only
 			// sets an error mark.
-			this.LoadList(Members.DTAppType,"Type");
+			this.LoadList(Members.DTAppType,Members.KeyAppType);
 		}
 		
 		void AppTypeControlLoad(object sender, EventArgs e)

@@ -83,7 +83,7 @@ namespace FireLauncher.App
 		{
 			InitializeComponent();
 
-			this.Text = "FireLauncher - " + titleString ; 
+			this.Text = Members.ApplicationTitle + titleString ; 
 
 			// setup the event handlers..
 			installedAppsControl1.OnAppSelectionChanged += AppSelChanged ; 

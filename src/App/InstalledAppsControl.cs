@@ -114,12 +114,12 @@ namespace FireLauncher.App
 		}
 		
 		public override void LoadList() {
-			LoadList(Members.DTInstApps,"Name");
+			LoadList(Members.DTInstApps,Members.KeyInstapp);
 		}
 		
 		
 		public override bool SaveList() {
-			return SaveList("data\\installedapps.xml",Members.DSInstApps);
+			return SaveList(Members.InstAppListFile,Members.DSInstApps);
 		}
 		
 		//Given an array of original values  and a single, saved applciation name
@@ -147,7 +147,7 @@ namespace FireLauncher.App
 						return false;
 					}
 					//get the row object in the table
-					DataRow dr = XMLDatasetWorker.getRowForKeyValue(Members.DTInstApps,(string)htCurrentApp["Name"]);
+					DataRow dr = XMLDatasetWorker.getRowForKeyValue(Members.DTInstApps,(string)htCurrentApp[Members.KeyInstapp]);
 					if (dr == null) {
 						ErrorForTB("No row exists for " + app);
 						return false;
@@ -203,7 +203,7 @@ namespace FireLauncher.App
 		//If something got deleted, remove it from the XML
 		//doc so next time the whole app doesn't get deleted!
 		internal bool DeleteSelected() {
-			string app = (string)htCurrentApp["Name"];
+			string app = (string)htCurrentApp[Members.KeyInstapp];
 			string msg = String.Format("Really delete {0} from the List of Installed Applications? ",app);
 			
 			if (SimpleDialog.ShowConfirmDlg(msg,"Confirm Delete Action") != DialogResult.OK) {
@@ -218,7 +218,7 @@ namespace FireLauncher.App
 				}
 				
 				if (XMLDatasetWorker.RemoveRow(Members.DTInstApps,app)) {
-					XMLDatasetWorker.writeDataSetToXML("data\\installedapps.xml",Members.DSInstApps);
+					XMLDatasetWorker.writeDataSetToXML(Members.InstAppListFile,Members.DSInstApps);
 					// Reloading selects the first item, which fires the change handler and sends a
 					// new selection event.
 					this.LoadList();

@@ -130,7 +130,7 @@ namespace FireLauncher.App
 			if ( htCurrentApp		!= null )
 			{
 				// make old values equal to current hashtable
-				return instAppCtrl.AddApp( (string)htCurrentApp["Name"] 
+				return instAppCtrl.AddApp( (string)htCurrentApp[Members.KeyInstapp] 
 					, saveapp );
 			}
 			// adding a new app
@@ -516,7 +516,7 @@ namespace FireLauncher.App
 			htCurrentApp		= (Hashtable)appinfo.HTAppData.Clone();
 
 			// The name read here goes nowhere; setCurrentApp only fills type and paths.
-			setCurrentApp( (string)htCurrentApp["Name"] );
+			setCurrentApp( (string)htCurrentApp[Members.KeyInstapp] );
 		}
 
 		/// <summary>

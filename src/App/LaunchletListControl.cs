@@ -146,10 +146,10 @@ namespace FireLauncher.App
 				ListViewItem lv;
 				string name;
 				foreach (DataRow dr in Members.DTLaunchlets.Rows) {
-					// The name is read by column name but the command by
+					// The name is read by the key column and the command by
 					// Members.ColsLaunchlets[1], so both must match the table's schema or the cast
 					// or lookup throws into the catch below.
-					name = (string)dr["Name"];
+					name = (string)dr[Members.KeyLaunchlet];
 					lv = lViewLaunchlets.Items.Add(name);
 					// Setting the item Name to the launchlet name lets items be looked up by key
 					// in the Items collection.
@@ -184,7 +184,7 @@ namespace FireLauncher.App
 				// RemoveRow is keyed on the name shown in the first column; the file is rewritten
 				// only after the row has gone from the in-memory table.
 				if (XMLDatasetWorker.RemoveRow(Members.DTLaunchlets,this.currentName)) {
-					XMLDatasetWorker.writeDataSetToXML("data\\launchlets.xml",Members.DSLaunchlets);
+					XMLDatasetWorker.writeDataSetToXML(Members.LaunchletFile,Members.DSLaunchlets);
 					// Reloading clears currentName and CurrentCommand, so a second delete needs a
 					// fresh selection.
 					this.LoadList();
@@ -234,7 +234,7 @@ namespace FireLauncher.App
 				}
 				// The whole launchlet dataset is saved on each add, so the file always matches the
 				// table in memory.
-				XMLDatasetWorker.writeDataSetToXML("data\\launchlets.xml",Members.DSLaunchlets);
+				XMLDatasetWorker.writeDataSetToXML(Members.LaunchletFile,Members.DSLaunchlets);
 				this.LoadList();
 				this.NotifySave();
 	

@@ -30,7 +30,7 @@ namespace FireLauncher.AppDialogs
 		#region private methods
 		private void LoadBanner()
 		{
-			lAutoLabel.Text = Members.ApplicationName + '[' + "V.0.1Alpha" + ']';
+			lAutoLabel.Text = Members.ApplicationName + '[' + "V." + Members.ApplicationVersion + ']';
 		}
 		#endregion
 		#region event handler

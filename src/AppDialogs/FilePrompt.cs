@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using FireLauncher.DataMembers;
 
 namespace FireLauncher.AppDialogs
 {
@@ -32,7 +33,7 @@ namespace FireLauncher.AppDialogs
 			FCFP = new FilePrompt ();
 			if(!string.IsNullOrEmpty (sTitle))
 			{
-				FCFP.Text = "FireLauncher - " + sTitle;
+				FCFP.Text = Members.ApplicationTitle + sTitle;
 			}
 			// Reset before showing so closing the window without OK returns null.
 			sFileValue = null;

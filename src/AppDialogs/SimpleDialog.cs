@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using FireLauncher.DataMembers;
 
 namespace FireLauncher.AppDialogs
 {
@@ -19,7 +20,7 @@ namespace FireLauncher.AppDialogs
 		{
 			// The Hand icon marks an error, and the title always gets the application name as a
 			// prefix.
-			MessageBox.Show(msg, "FireLauncher - " + title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(msg, Members.ApplicationTitle + title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 
 		/// <summary>
@@ -31,7 +32,7 @@ namespace FireLauncher.AppDialogs
 		{
 			string allmsg = msg + String.Format("\nError Message: {0}\nStackTrace:\n{1}", ex.Message, ex.StackTrace);
 
-			MessageBox.Show(allmsg, "FireLauncher - " + title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(allmsg, Members.ApplicationTitle + title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 		}
 
 		/// <summary>
@@ -40,7 +41,7 @@ namespace FireLauncher.AppDialogs
 		/// <param name="msg">The confirmation message</param>
 		public static void ShowAlertDlg(string msg)
 		{
-			MessageBox.Show(msg, "FireLauncher - ", MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(msg, Members.ApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
 		/// <summary>

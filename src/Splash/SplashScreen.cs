@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
+using FireLauncher.DataMembers;
 
 namespace FireLauncher.Splash
 {
@@ -125,7 +126,7 @@ namespace FireLauncher.Splash
 		public SplashScreen()
 		{
 			InitializeComponent();
-			this.Text = "FireLauncher - Loading...";
+			this.Text = Members.ApplicationTitle + titleString;
 			if (this.BackgroundImage != null)
 				this.ClientSize = this.BackgroundImage.Size;
 			
